@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// Inherits misiles, so this object also starts its own launch coroutine when Start runs.
+/// </summary>
+public class Activar_Misil : misiles
+{
+    public GameObject objectToActiveAndDesactivate;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Both keys are checked every frame; E deactivates and R reactivates the target object.
+        if (Input.GetKeyDown(KeyCode.E))
+        {
+            objectToActiveAndDesactivate.SetActive(false);
+        }if (Input.GetKeyDown(KeyCode.R))
+        {
+            objectToActiveAndDesactivate.SetActive(true);
+        }
+    }
+}
