@@ -7,12 +7,6 @@ public class Activar_Misil : misiles
 {
     public GameObject objectToActiveAndDesactivate;
 
-    // Start is called before the first frame update
-    void Start()
-    {
-        
-    }
-
     // Update is called once per frame
     void Update()
     {
